@@ -768,7 +768,7 @@ namespace IS.GTNExpert.Platform.SyncDB
             { "[dbo].[RegionReceiptInvoiceWaybillSet]", "\"Накладная прихода на центральный склад\"" },
             { "[dbo].[InspectorateReceiptInvoiceWaybillSet]", "\"Накладная прихода в инспекцию\"" },
             { "[dbo].[OperationSet_TradingOrganizationIssueWaybill]", "\"Накладная выдачи в торгующую организацию\"" },
-            { "[dbo].[TradingSpecialDocumentBlockSet]", "\"Блоки выдачи в торговую организацию" },
+            { "[dbo].[TradingSpecialDocumentBlockSet]", "\"Блоки выдачи в торговую организацию\"" },
             { "[dbo].[PaymentDocumentSet_UnknownPayment]", "\"Неизвестный платеж\"" },
             { "[dbo].[PaymentDocumentSet_KnownPayment]", "\"Известный платеж\"" },
             { "[dbo].[PaidActionSet]", "\"Оплаченное действие\"" },
