@@ -66,16 +66,17 @@ namespace IS.GTNExpert.Platform.SyncDB
                 tableName == "[dbo].[RegionOptionSet]" ||
                 tableName == "[dbo].[PersonSet]"
                 )
-                return @"begin transaction; insert into DisableTriggersSet (disable) Values (1); " + GetRegionIdentityString(connection, tableName) + _mergeInsertCommand + @" delete from DisableTriggersSet; commit;";
+                return @"begin transaction; insert into DisableTriggersSet (disable) Values (1); " + GetRegionIdentityString(connection, tableName, _mergeInsertCommand) + @" delete from DisableTriggersSet; commit;";
             else
-                return GetRegionIdentityString(connection, tableName) + _mergeInsertCommand;
+                return GetRegionIdentityString(connection, tableName, _mergeInsertCommand);
         }
 
         /// <summary>
-        /// Region-side identity prefix. It only switches explicit-id insertion on and does not save
-        /// or restore IDENT_CURRENT. Merged Ids can therefore advance the seed on this path.
+        /// Region-side identity wrapper. It switches explicit-id insertion on around the command and
+        /// off again after it, so the next table can switch it on; it does not save or restore
+        /// IDENT_CURRENT. Merged Ids can therefore advance the seed on this path.
         /// </summary>
-        private static string GetRegionIdentityString(SqlConnection connection, string tableName)
+        private static string GetRegionIdentityString(SqlConnection connection, string tableName, string commandText)
         {
             // Runs a query on the given connection each time it is called, so the connection must
             // already be open. A null tableName is sent as DBNull. A comparison with NULL matches
@@ -83,16 +84,16 @@ namespace IS.GTNExpert.Platform.SyncDB
             var command = new SqlCommand("SELECT ISNULL(COUNT(*), 0) FROM vwIdentityTable WHERE name = @name", connection);
             command.Parameters.AddWithValue("@name", (object)tableName ?? DBNull.Value);
             // ExecuteScalar returns the COUNT result as an int, so this cast holds; a count of 0
-            // means the table has no identity column to handle.
+            // means the table has no identity column to handle, and the text comes back unchanged.
             if ((int)command.ExecuteScalar() > 0)
             {
                 // {0} is left unformatted on purpose. The caller formats the whole returned text
                 // with the table name as argument 0. Because of that, any literal braces in the
                 // result must be doubled.
-                return "SET IDENTITY_INSERT {0} ON;";
+                return "SET IDENTITY_INSERT {0} ON;" + commandText + " SET IDENTITY_INSERT {0} OFF;";
             }
             else
-                return String.Empty;
+                return commandText;
         }
 
         /// <summary>
@@ -217,13 +218,15 @@ namespace IS.GTNExpert.Platform.SyncDB
                 // source. Explicit inserts can move the seed forward, and the reseed below puts it
                 // back. For example, if IDENT_CURRENT is 500 and a row arrives with Id 9000, the
                 // seed becomes 9000; it is reseeded to 500, so the next locally generated Id is
-                // 501 again. The saved value and the reseed sit in one transaction, so a failed
-                // merge leaves the seed untouched.
+                // 501 again. Explicit-id mode is switched off after the merge, because a session can
+                // have it on for one table only. The saved value and the reseed sit in one
+                // transaction, so a failed merge leaves the seed untouched.
                 return "BEGIN TRANSACTION;" + Environment.NewLine +
                     "DECLARE @last_id bigint;" + Environment.NewLine +
                     "SELECT @last_id=IDENT_CURRENT('{0}');" + Environment.NewLine +
                     "SET IDENTITY_INSERT {0} ON;" + Environment.NewLine +
                     command + Environment.NewLine +
+                    "SET IDENTITY_INSERT {0} OFF;" + Environment.NewLine +
                     "IF (@last_id <> IDENT_CURRENT('{0}')) DBCC CHECKIDENT ('{0}', RESEED, @last_id);" + Environment.NewLine +
                     "COMMIT;";
             }

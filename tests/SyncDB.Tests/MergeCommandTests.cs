@@ -54,6 +54,7 @@ namespace IS.GTNExpert.Platform.SyncDB.Tests
                 "SELECT @last_id=IDENT_CURRENT('{0}');" + Environment.NewLine +
                 "SET IDENTITY_INSERT {0} ON;" + Environment.NewLine +
                 command + Environment.NewLine +
+                "SET IDENTITY_INSERT {0} OFF;" + Environment.NewLine +
                 "IF (@last_id <> IDENT_CURRENT('{0}')) DBCC CHECKIDENT ('{0}', RESEED, @last_id);" + Environment.NewLine +
                 "COMMIT;";
         }
@@ -88,16 +89,19 @@ namespace IS.GTNExpert.Platform.SyncDB.Tests
 
             Assert.Contains("SET IDENTITY_INSERT [dbo].[CarSet] ON;", sql);
             Assert.Contains("MERGE [dbo].[CarSet] WITH (HOLDLOCK)", sql);
+            Assert.Contains("SET IDENTITY_INSERT [dbo].[CarSet] OFF;", sql);
             Assert.Contains("DBCC CHECKIDENT ('[dbo].[CarSet]', RESEED, @last_id)", sql);
             Assert.Contains("fnReplicationCarData(5,n.InspectorateId)", sql);
             Assert.DoesNotContain("{", sql);
         }
 
         [Fact]
-        public void RegionMergeInsert_ListedTriggerDisabledTable_GetsIdentityInsertInsideTransaction()
+        public void RegionMergeInsert_ListedTable_GetsIdentityInsertOnAndOffAroundMerge()
         {
-            Assert.Equal(DisableTriggersStart + "SET IDENTITY_INSERT {0} ON;" + Consts._mergeInsertCommand + DisableTriggersEnd,
+            Assert.Equal(DisableTriggersStart + "SET IDENTITY_INSERT {0} ON;" + Consts._mergeInsertCommand + " SET IDENTITY_INSERT {0} OFF;" + DisableTriggersEnd,
                 Consts.GetRegionMergeInsertCommand(_connection, "[dbo].[PersonSet]"));
+            Assert.Equal("SET IDENTITY_INSERT {0} ON;" + Consts._mergeInsertCommand + " SET IDENTITY_INSERT {0} OFF;",
+                Consts.GetRegionMergeInsertCommand(_connection, "[dbo].[CarSet]"));
             Assert.Equal(Consts._mergeInsertCommand, Consts.GetRegionMergeInsertCommand(_connection, "[dbo].[InstitutionSet]"));
         }
 
