@@ -194,7 +194,7 @@ namespace IS.GTNExpert.Platform.SyncDB
                 tableName == "ExamineeEducationDocumentSet")
             {
                 // The exam merge is used without the DisableTriggersSet wrapping.
-                commandText = (_mergeInsertExamCommand);
+                commandText = _mergeInsertExamCommand;
             }
             return GetIdentityString(connection, tableName, commandText); 
         }
